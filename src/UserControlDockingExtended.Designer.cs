@@ -51,7 +51,7 @@ namespace DockingManagerExtenderDemo
             this.propertyGrid1.CommandsVisibleIfAvailable = true;
             this.dockingManagerExtender.SetDockingStyle(this.propertyGrid1, System.Windows.Forms.DockStyle.Left);
             this.dockingManagerExtender.SetFullTitle(this.propertyGrid1, "propertyGrid1");
-            this.dockingManagerExtender.SetIcon(this.propertyGrid1, ((System.Drawing.Icon)(null)));
+            this.dockingManagerExtender.SetIcon(this.propertyGrid1, null);
             this.propertyGrid1.LargeButtons = false;
             this.propertyGrid1.LineColor = System.Drawing.SystemColors.ScrollBar;
             this.propertyGrid1.Location = new System.Drawing.Point(8, 8);
@@ -69,7 +69,7 @@ namespace DockingManagerExtenderDemo
             this.dockingManagerExtender.SetCloseOnHide(this.panel1, false);
             this.dockingManagerExtender.SetDockingStyle(this.panel1, System.Windows.Forms.DockStyle.Right);
             this.dockingManagerExtender.SetFullTitle(this.panel1, "panel1");
-            this.dockingManagerExtender.SetIcon(this.panel1, ((System.Drawing.Icon)(null)));
+            this.dockingManagerExtender.SetIcon(this.panel1, null);
             this.panel1.Location = new System.Drawing.Point(96, 16);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(48, 72);
@@ -86,7 +86,7 @@ namespace DockingManagerExtenderDemo
             this.Controls.Add(this.propertyGrid1);
             this.dockingManagerExtender.SetDockingStyle(this, System.Windows.Forms.DockStyle.Left);
             this.dockingManagerExtender.SetFullTitle(this, "UserControlDockingExtended");
-            this.dockingManagerExtender.SetIcon(this, ((System.Drawing.Icon)(null)));
+            this.dockingManagerExtender.SetIcon(this, null);
             this.Name = "UserControlDockingExtended";
             this.Size = new System.Drawing.Size(160, 208);
             this.dockingManagerExtender.SetTabbedMode(this, true);
